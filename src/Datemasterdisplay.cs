@@ -1,0 +1,49 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System;
+
+/// <summary>
+/// Shows the wait until the next refill while energy is zero. The refill itself happens in
+/// Datemaster.
+/// </summary>
+public class Datemasterdisplay : MonoBehaviour {
+
+	private DateTime currentDate;
+	private DateTime oldDate;
+	private Text txt;
+	private string t;
+	
+	void Start () {
+		txt = gameObject.GetComponent<Text>();	
+
+	}
+	
+	
+	void Update () {
+		
+		currentDate = System.DateTime.Now;
+		
+		// No default here, so this relies on launch having already written "sysString".
+		long temp = Convert.ToInt64(PlayerPrefs.GetString ("sysString"));
+		DateTime oldDate = DateTime.FromBinary(temp);
+		TimeSpan diff = currentDate.Subtract (oldDate);
+		
+		// Hours are left out, so only the minutes and seconds part of the gap counts.
+		float sec = (1*60) - (diff.Minutes*60 + diff.Seconds);
+		
+		if (sec < 0) {
+			string poweroventime=PlayerPrefs.GetString ("sysString", DateTime.Now.ToBinary().ToString());
+		}
+		else
+		{
+			t = "0, No Power left, wait "+Mathf.Floor(sec/60).ToString("00")+":"+(sec%60).ToString("00");
+		}
+		
+		
+		txt.text = t;
+	}
+	
+	void OnApplicationQuit()
+	{
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Hides the finger hint sprite as soon as any touch begins.
+/// </summary>
+public class fingerscript : MonoBehaviour {
+	public GameObject fingergm;
+
+	void FixedUpdate () {
+		foreach(Touch t in Input.touches)
+		{ 
+
+			if (t.phase == TouchPhase.Began) 
+			{
+				fingergm.SetActive(false);
+			}
+		}
+	}
+}

@@ -1,0 +1,71 @@
+/*
+ * Drags gm to follow the first touch in world space. A touch that begins records the 2D collider
+ * under the finger and sets flag1. While touch 0 moves, the object is repositioned only if that
+ * hit carries gm's tag. Ending or cancelling a touch, or starting on a wall-tagged hit, clears
+ * flag1 and stops the drag.
+ */
+using UnityEngine;
+
+public class swipe2d : MonoBehaviour {
+	Ray ray;
+	RaycastHit2D rayhitinfo = new RaycastHit2D ();
+	public GameObject gm;
+	Rigidbody2D rb;
+	RaycastHit2D hitinfo;
+	bool flag1 = false;
+	// Use this for initialization
+	void Start () {
+		rb = GetComponent<Rigidbody2D> ();
+	}
+
+
+	void  onCollisionEnter2D(Collision2D col){
+		
+		Debug.Log ("wooooowooooooooooooooooooooooooooowooooooooooooooooooooooooooooooow");
+		flag1 = false;
+		Destroy (col.gameObject);
+	}
+
+	// Update is called once per frame
+	void Update () {
+		foreach (Touch touch in Input.touches) {
+			if (touch.phase == TouchPhase.Ended) {
+				flag1 = false;
+			}
+			if (touch.phase == TouchPhase.Canceled) {
+				flag1 = false;
+
+			}
+			if (touch.phase == TouchPhase.Began) {
+				ray = Camera.main.ScreenPointToRay (Input.GetTouch (0).position);
+				// A zero direction makes the 2D raycast test only the point itself, so it hits
+				// whatever collider lies under the finger.
+				hitinfo = Physics2D.Raycast (Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position),
+					Vector2.zero);
+				flag1 = true;
+			}
+
+
+
+			if (hitinfo) {
+				if (Input.GetTouch (0).phase == TouchPhase.Moved) {
+					if (hitinfo.transform.gameObject.tag == "wall") {
+						flag1 = false;
+					}
+					if (hitinfo.transform.gameObject.tag == gm.gameObject.tag) {
+
+
+
+						if (flag1) {
+							gm.transform.position = new Vector2 (Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position).x,
+							                                     Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position).y);
+						}
+					}
+				}
+			}
+
+
+		} // foreach
+
+	} // Update
+}

@@ -1,0 +1,60 @@
+/*
+ * Counts a 50-second level timer down on a Text label, saving the remainder to the timeleft
+ * preference each frame and adding any pending addtime once. At zero it loads failscene.
+ */
+using UnityEngine;
+using UnityEngine.UI;
+public class timer : MonoBehaviour {
+
+	Text timr;
+	float tleft =50f;
+	float aleft = 1.5f;
+	public Canvas cv;
+	public static bool setfailscene;
+	public static float addtime;
+
+	public AudioClip ac;
+
+	public static int passnumber = 0;
+
+	// Use this for initialization
+	void Start () {
+		timr = gameObject.GetComponent<Text> ();
+		passnumber = 0;
+	} //start
+	
+	// Update is called once per frame
+	void Update () {
+
+		tleft = tleft - Time.deltaTime;
+
+		if (addtime > 0f) {
+			tleft = tleft + addtime;
+			addtime = 0f;
+		}
+		PlayerPrefs.SetFloat ("timeleft", tleft);
+		timr.text = "00:" + tleft.ToString ("0");
+		// Under 15 seconds the label turns red, a clip plays every 1.5 seconds and cv is shown.
+		if (tleft < 15f) {
+			timr.color = Color.red;
+			aleft = aleft - Time.deltaTime;
+
+			if (aleft < 0f) {
+				AudioSource.PlayClipAtPoint (ac, transform.position);
+				aleft = 1.5f;
+			}
+
+			cv.enabled = true;
+
+		} // if
+
+		if (tleft > 15f) {
+			timr.color = Color.black;
+		} // if
+
+
+		if (tleft <= 0f) {
+			Application.LoadLevel ("failscene");
+		} // if 
+	} // update
+}
