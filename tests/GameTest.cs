@@ -1,0 +1,45 @@
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in is static, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test begins from empty PlayerPrefs, a fresh scene with a camera at the origin, no touches,
+/// timeScale 1 and timer's statics cleared.
+/// </summary>
+public abstract class GameTest
+{
+	protected GameTest()
+	{
+		PlayerPrefs.DeleteAll();
+		Application.LoadLevel("test");
+		Input.touches = new Touch[0];
+		Time.timeScale = 1;
+		timer.passnumber = 0;
+		timer.addtime = 0;
+		timer.setfailscene = false;
+		new GameObject("camera").AddComponent<Camera>();
+	}
+
+	// An object holding T, named, tagged and placed as a scene would.
+	protected static T Make<T>(string name = "test", string tag = "Untagged", float x = 0, float y = 0) where T : Component
+	{
+		GameObject go = new GameObject(name);
+		go.tag = tag;
+		go.transform.position = new Vector3(x, y, 0);
+		return go.AddComponent<T>();
+	}
+
+	protected static void Run(float seconds)
+	{
+		for (float t = 0.02f; t < seconds + 0.01f; t += 0.02f)
+			Engine.Step(0.02f);
+	}
+
+	// One touch at the world point x, y (on the stand-in's default screen and camera), moved by dx, dy pixels.
+	protected static void Touch(TouchPhase phase, float x, float y, float dx = 0, float dy = 0)
+	{
+		Input.touches = new[] { new Touch { phase = phase, position = new Vector2(320 + x / 10 * 1024, 512 + y / 10 * 1024), deltaPosition = new Vector2(dx, dy) } };
+	}
+}
