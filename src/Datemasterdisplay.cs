@@ -28,8 +28,7 @@ public class Datemasterdisplay : MonoBehaviour {
 		DateTime oldDate = DateTime.FromBinary(temp);
 		TimeSpan diff = currentDate.Subtract (oldDate);
 		
-		// Hours are left out, so only the minutes and seconds part of the gap counts.
-		float sec = (1*60) - (diff.Minutes*60 + diff.Seconds);
+		float sec = (1*60) - (diff.Hours*60*60 + diff.Minutes*60 + diff.Seconds);
 		
 		if (sec < 0) {
 			string poweroventime=PlayerPrefs.GetString ("sysString", DateTime.Now.ToBinary().ToString());

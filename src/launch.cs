@@ -36,6 +36,7 @@ public class launch : MonoBehaviour {
 			PlayerPrefs.SetString ("sysString", System.DateTime.Now.ToBinary().ToString());
 			PlayerPrefs.SetInt("power",50);
 		}
+		FB.Init(SetInit, OnHideUnity);
 	}
 	
 	private void SetInit()
@@ -70,6 +71,7 @@ public class launch : MonoBehaviour {
 
 		List<string> perms = new List<string>();
         perms.Add("public_profile");
+		FB.LogInWithReadPermissions(perms);
 	}
 
 	void Update () {

@@ -26,13 +26,13 @@ public class masterscript : MonoBehaviour {
 			{
 				maxlevel =PlayerPrefs.GetInt("maxlevel",1);
 				levelplaying = PlayerPrefs.GetInt("levelplaying",1);			
-				// Unlocks the level just cleared, then moves levelplaying on to the next one.
+				// Moves levelplaying on to the next level, then unlocks it.
+				levelplaying+=1;
 				if(levelplaying>maxlevel)
 				{
 					PlayerPrefs.SetInt("maxlevel",levelplaying);
 				}
 				
-				levelplaying+=1;
 				// Reset here so the pass check does not fire again in the next scene.
 				timer.passnumber=0;
 				PlayerPrefs.SetInt("levelplaying",levelplaying);

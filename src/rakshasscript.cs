@@ -57,9 +57,8 @@ public class rakshasscript : MonoBehaviour {
 		tleft -= Time.deltaTime;
 		if (tleft < 0) 
 		{
-			// The upper bound of Random.Range for ints is excluded, so rnd is 1 to 3 and case 4
-			// never runs.
-			rnd = Random.Range(1,4);
+			// The upper bound of Random.Range for ints is excluded, so rnd is 1 to 4.
+			rnd = Random.Range(1,5);
 			// After the first turn at one second, the enemy picks a new heading every 5 seconds
 			// and drops its momentum.
 			tleft = directionchangeinterval;
@@ -85,27 +84,26 @@ public class rakshasscript : MonoBehaviour {
 
 		}
 
-		// rotation.z is a quaternion component in the range -1 to 1, not degrees.
-		if (transform.rotation.z > 0 ) {
+		if (transform.eulerAngles.z > 0 ) {
 
-			if( transform.rotation.z < 90)
+			if( transform.eulerAngles.z < 90)
 				rb.transform.Rotate(0,0,90);
 		}
-		if (transform.rotation.z > 90 ) {
+		if (transform.eulerAngles.z > 90 ) {
 			
-			if( transform.rotation.z < 180)
+			if( transform.eulerAngles.z < 180)
 				rb.transform.Rotate(0,0,180);
 			
 		}
-		if (transform.rotation.z > 180 ) {
+		if (transform.eulerAngles.z > 180 ) {
 			
-			if( transform.rotation.z < 270)
+			if( transform.eulerAngles.z < 270)
 				rb.transform.Rotate(0,0,270);
 			
 		}
-		if (transform.rotation.z > 270 ) {
+		if (transform.eulerAngles.z > 270 ) {
 			
-			if( transform.rotation.z < 360)
+			if( transform.eulerAngles.z < 360)
 				rb.transform.Rotate(0,0,0);
 			
 		}

@@ -27,11 +27,11 @@ public class sandf : MonoBehaviour {
 	}
 	public void share()
 	{
-
+		Application.LoadLevel("fbsharescene");
 	}
 	public void video()
 	{
-
+		Application.LoadLevel("videoad");
 	}
 
 }

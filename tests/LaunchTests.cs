@@ -29,3 +29,17 @@ public class launchTests : GameTest
 		Assert.Equal("level", Application.loadedLevelName);
 	}
 }
+
+public class launchFacebookTests : GameTest
+{
+	[Fact]
+	public void LoginPausesTheGameWhileItsDialogCoversItAndResumesAfter()
+	{
+		launch l = Make<launch>();
+		Engine.Step(0.02f);
+		l.fblogin();
+		Assert.Equal(0, Time.timeScale);
+		Engine.Step(0.02f);
+		Assert.Equal(1, Time.timeScale);
+	}
+}
