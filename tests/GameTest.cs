@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -6,7 +8,7 @@ using Xunit;
 
 /// <summary>
 /// Each test begins from empty PlayerPrefs, a fresh scene with a camera at the origin, no touches,
-/// timeScale 1 and timer's statics cleared.
+/// timeScale 1, a 640 x 1024 screen and timer's statics cleared.
 /// </summary>
 public abstract class GameTest
 {
@@ -16,6 +18,8 @@ public abstract class GameTest
 		Application.LoadLevel("test");
 		Input.touches = new Touch[0];
 		Time.timeScale = 1;
+		Screen.width = 640;
+		Screen.height = 1024;
 		timer.passnumber = 0;
 		timer.addtime = 0;
 		timer.setfailscene = false;
@@ -41,5 +45,22 @@ public abstract class GameTest
 	protected static void Touch(TouchPhase phase, float x, float y, float dx = 0, float dy = 0)
 	{
 		Input.touches = new[] { new Touch { phase = phase, position = new Vector2(320 + x / 10 * 1024, 512 + y / 10 * 1024), deltaPosition = new Vector2(dx, dy) } };
+	}
+
+	// What the scripts write to the console while run runs.
+	protected static string Log(Action run)
+	{
+		TextWriter console = Console.Out;
+		StringWriter log = new StringWriter();
+		Console.SetOut(log);
+		try
+		{
+			run();
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		return log.ToString();
 	}
 }
