@@ -28,10 +28,7 @@ public class launchTests : GameTest
 		Run(0.2f);
 		Assert.Equal("level", Application.loadedLevelName);
 	}
-}
 
-public class launchFacebookTests : GameTest
-{
 	[Fact]
 	public void LoginPausesTheGameWhileItsDialogCoversItAndResumesAfter()
 	{

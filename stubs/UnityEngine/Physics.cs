@@ -29,13 +29,12 @@ namespace UnityEngine
 		public abstract bool OverlapPoint(Vector2 point);
 	}
 
-	// Axis-aligned, round the object's position plus offset.
+	// Axis-aligned, round the object's position.
 	public class BoxCollider2D : Collider2D
 	{
 		public Vector2 size = new Vector2(1, 1);
-		public Vector2 offset;
 
-		Vector2 centre { get { return (Vector2)transform.position + offset; } }
+		Vector2 centre { get { return transform.position; } }
 
 		public override bool OverlapPoint(Vector2 point)
 		{
