@@ -73,8 +73,7 @@ static class Program
 	// A finger on the piece, moved by dx, dy pixels a frame until the piece is gone, then lifted.
 	static void Drag(string name, float dx, float dy)
 	{
-		Vector3 p = GameObject.Find(name).transform.position;
-		Touch touch = new Touch { phase = TouchPhase.Began, position = new Vector2(320 + p.x * 102.4f, 512 + p.y * 102.4f) };
+		Touch touch = new Touch { phase = TouchPhase.Began, position = Camera.main.WorldToScreenPoint(GameObject.Find(name).transform.position) };
 		for (int i = 0; i < 150 && GameObject.Find(name) != null; i++)
 		{
 			Input.touches = new[] { touch };

@@ -41,10 +41,10 @@ public abstract class GameTest
 			Engine.Step(0.02f);
 	}
 
-	// One touch at the world point x, y (on the stand-in's default screen and camera), moved by dx, dy pixels.
+	// One touch at the world point x, y, moved by dx, dy pixels.
 	protected static void Touch(TouchPhase phase, float x, float y, float dx = 0, float dy = 0)
 	{
-		Input.touches = new[] { new Touch { phase = phase, position = new Vector2(320 + x / 10 * 1024, 512 + y / 10 * 1024), deltaPosition = new Vector2(dx, dy) } };
+		Input.touches = new[] { new Touch { phase = phase, position = Camera.main.WorldToScreenPoint(new Vector3(x, y, 0)), deltaPosition = new Vector2(dx, dy) } };
 	}
 
 	// What the scripts write to the console while run runs.
