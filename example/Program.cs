@@ -189,7 +189,7 @@ static class Program
 		{
 			float x = -2.25f + 1.5f * i;
 			GameObject piece = Make(pieces[i], x, -3, pieces[i]);
-			piece.AddComponent<BoxCollider2D>();
+			piece.AddComponent<BoxCollider2D>().isTrigger = true;
 			piece.AddComponent<Rigidbody2D>();
 			TouchDrag1 drag = piece.AddComponent<TouchDrag1>();
 			drag.gm = piece;
@@ -198,7 +198,7 @@ static class Program
 			drag.metparentsound = Clip("met parent");
 			Make(parents[i], x, 3, parents[i]).AddComponent<BoxCollider2D>();
 			GameObject enemy = Make("rakshas" + (i + 1), x, 4.5f);
-			enemy.AddComponent<BoxCollider2D>();
+			enemy.AddComponent<BoxCollider2D>().isTrigger = true;
 			enemy.AddComponent<Rigidbody2D>();
 			enemy.AddComponent<rakshasscript>().ac = Clip("fail");
 		}

@@ -23,8 +23,8 @@ public class Datemasterdisplay : MonoBehaviour {
 		
 		currentDate = System.DateTime.Now;
 		
-		// No default here, so this relies on launch having already written "sysString".
-		long temp = Convert.ToInt64(PlayerPrefs.GetString ("sysString"));
+		// If "sysString" is unset, the default is now, so the wait shown is a full minute.
+		long temp = Convert.ToInt64(PlayerPrefs.GetString ("sysString",DateTime.Now.ToBinary().ToString()));
 		DateTime oldDate = DateTime.FromBinary(temp);
 		TimeSpan diff = currentDate.Subtract (oldDate);
 		

@@ -263,7 +263,7 @@ public class TouchDrag1 : touchsprite
 		AudioSource.PlayClipAtPoint(ac,transform.position);
 	}
 	
-	void onCollisionEnter2D(Collision2D col)
+	void OnCollisionEnter2D(Collision2D col)
 	{
 		flag1=false;
 
@@ -274,10 +274,10 @@ public class TouchDrag1 : touchsprite
 	
 	
 	/// <summary>
-	/// Uses the first touch only. flag1 stays true from touch start until the finger lifts or the
-	/// touch starts on a wall.
+	/// Uses the first touch only. flag1 stays true from touch start until the finger lifts, the
+	/// touch starts on a wall or the piece collides.
 	/// </summary>
-	void FixedUpdate () {
+	void Update () {
 		
 		foreach(Touch t in Input.touches)
 		{ 
@@ -316,9 +316,8 @@ public class TouchDrag1 : touchsprite
 						mforce=40f;
 						touchDeltaPosition=Input.GetTouch(0).deltaPosition*mforce;
 						
-						// The finger delta is scaled by 40, then the piece's world position is
-						// subtracted. The result is the force vector.
-						direction=touchDeltaPosition-newVec;
+						// The finger delta scaled by 40 is the force vector.
+						direction=touchDeltaPosition;
 						
 						rb.AddForce(direction);
 						

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public class fingerscript : MonoBehaviour {
 	public GameObject fingergm;
 
-	void FixedUpdate () {
+	void Update () {
 		foreach(Touch t in Input.touches)
 		{ 
 

@@ -62,9 +62,9 @@ public class swipe : MonoBehaviour {
 
 
 					if (rayhitinfo.transform.gameObject.tag == gm.gameObject.tag) {
-						// The new position comes from touch 0's per-frame delta in screen units,
-						// and the Vector2 converts with z set to zero.
-						gm.transform.position =  new Vector2(Input.GetTouch(0).deltaPosition.x, Input.GetTouch(0).deltaPosition.y);
+						// The new position is touch 0's world point, and the Vector2 converts with
+						// z set to zero.
+						gm.transform.position =  new Vector2(Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position).x, Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position).y);
 					
 				
 						Debug.Log ("hey done" + gm.transform.position);

@@ -19,7 +19,7 @@ public class swipe2d1 : MonoBehaviour {
 	}
 
 
-	void  onCollisionEnter2D(Collision2D col){
+	void  OnCollisionEnter2D(Collision2D col){
 		
 		Debug.Log ("wooooowooooooooooooooooooooooooooowooooooooooooooooooooooooooooooow");
 		flag1 = false;

@@ -9,6 +9,7 @@ public class timer : MonoBehaviour {
 	Text timr;
 	float tleft =50f;
 	float aleft = 1.5f;
+	bool cvshown;
 	public Canvas cv;
 	public static bool setfailscene;
 	public static float addtime;
@@ -34,7 +35,8 @@ public class timer : MonoBehaviour {
 		}
 		PlayerPrefs.SetFloat ("timeleft", tleft);
 		timr.text = "00:" + tleft.ToString ("0");
-		// Under 15 seconds the label turns red, a clip plays every 1.5 seconds and cv is shown.
+		// Under 15 seconds the label turns red, a clip plays every 1.5 seconds and cv is shown once,
+		// so a player who hides it is not shown it again until the timer has been back above 15.
 		if (tleft < 15f) {
 			timr.color = Color.red;
 			aleft = aleft - Time.deltaTime;
@@ -44,12 +46,16 @@ public class timer : MonoBehaviour {
 				aleft = 1.5f;
 			}
 
-			cv.enabled = true;
+			if (!cvshown) {
+				cv.enabled = true;
+				cvshown = true;
+			}
 
 		} // if
 
 		if (tleft > 15f) {
 			timr.color = Color.black;
+			cvshown = false;
 		} // if
 
 

@@ -21,9 +21,11 @@ public class usepowerscript : MonoBehaviour {
 
 	public void usepower(){
 		power = PlayerPrefs.GetInt ("power");
-		power = power-1;
-		PlayerPrefs.SetInt ("power", power);
-		timer.addtime = 30;
+		if (power > 0) {
+			power = power-1;
+			PlayerPrefs.SetInt ("power", power);
+			timer.addtime = 30;
+		}
 		cv.enabled = false;
 	} // use the power
 

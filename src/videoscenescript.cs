@@ -1,6 +1,6 @@
 /*
  * With adv set to "u", initializes Unity Ads, waits frame by frame until the zone's ad is ready,
- * then shows it. A finished view adds five to the power preference and loads the level scene.
+ * then shows it. A finished view adds rewardQty to the power preference and loads the level scene.
  * Skipped or failed views are only logged, and the default "c" shows nothing.
  */
 using UnityEngine;
@@ -55,7 +55,7 @@ public class videoscenescript : MonoBehaviour {
 			/* reward here*/
 
 			int t = PlayerPrefs.GetInt ("power");
-			t = t+5;
+			t = t+rewardQty;
 			PlayerPrefs.SetInt ("power",t);
 			Application.LoadLevel ("level");
 

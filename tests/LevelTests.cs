@@ -58,6 +58,11 @@ public class timerTests : GameTest
 		Assert.Equal(Color.red, text.color);
 		Assert.True(cv.enabled);
 		Assert.Equal(2, Regex.Matches(log, "tick").Count);
+		usepowerscript buttons = cv.gameObject.AddComponent<usepowerscript>();
+		buttons.cv = cv;
+		buttons.dontusepower();
+		Engine.Step(0.02f);
+		Assert.False(cv.enabled);
 		Assert.Equal("test", Application.loadedLevelName);
 		Run(11.5f);
 		Assert.Equal("failscene", Application.loadedLevelName);
@@ -75,7 +80,7 @@ public class usepowerscriptTests : GameTest
 	}
 
 	[Fact]
-	public void UsePowerSpendsOneForThirtySecondsOnce()
+	public void UsePowerSpendsOneForThirtySecondsOnceAndNoneWithoutPower()
 	{
 		PlayerPrefs.SetInt("power", 3);
 		usepowerscript buttons = Buttons();
@@ -88,6 +93,12 @@ public class usepowerscriptTests : GameTest
 		Assert.Equal(79.96f, PlayerPrefs.GetFloat("timeleft"), 3);
 		Engine.Step(0.02f);
 		Assert.Equal(79.94f, PlayerPrefs.GetFloat("timeleft"), 3);
+
+		PlayerPrefs.SetInt("power", 0);
+		buttons.usepower();
+		Engine.Step(0.02f);
+		Assert.Equal(0, PlayerPrefs.GetInt("power"));
+		Assert.Equal(79.92f, PlayerPrefs.GetFloat("timeleft"), 3);
 	}
 
 	[Fact]
@@ -109,7 +120,7 @@ public class TouchDrag1Tests : GameTest
 	static TouchDrag1 Piece(string tag, float x, float y)
 	{
 		TouchDrag1 piece = Make<TouchDrag1>(tag, tag, x, y);
-		piece.gameObject.AddComponent<BoxCollider2D>();
+		piece.gameObject.AddComponent<BoxCollider2D>().isTrigger = true;
 		piece.gameObject.AddComponent<Rigidbody2D>();
 		piece.gm = piece.gameObject;
 		piece.ps = piece.psr = piece.psb = piece.psg = piece.psy = piece.psrakshas = Make<ParticleSystem>("ps");
@@ -228,7 +239,7 @@ public class rakshasscriptTests : GameTest
 	static rakshasscript Enemy()
 	{
 		rakshasscript enemy = Make<rakshasscript>("rakshas1");
-		enemy.gameObject.AddComponent<BoxCollider2D>();
+		enemy.gameObject.AddComponent<BoxCollider2D>().isTrigger = true;
 		enemy.gameObject.AddComponent<Rigidbody2D>();
 		enemy.ac = new AudioClip { name = "fail" };
 		new GameObject("ps");

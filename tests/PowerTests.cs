@@ -43,6 +43,10 @@ public class DatemasterdisplayTests : GameTest
 	[Fact]
 	public void CountsTheWaitToTheNextRefillHoursIncluded()
 	{
+		Text unstamped = Make<Text>();
+		unstamped.gameObject.AddComponent<Datemasterdisplay>();
+		Engine.Step(0.02f);
+		Assert.Equal("0, No Power left, wait 01:00", unstamped.text);
 		Assert.Equal("0, No Power left, wait 00:40", DatemasterTests.Stamped<Datemasterdisplay>(new TimeSpan(0, 0, 20)).text);
 		Assert.NotEqual("0, No Power left, wait 00:40", DatemasterTests.Stamped<Datemasterdisplay>(new TimeSpan(1, 0, 20)).text);
 	}

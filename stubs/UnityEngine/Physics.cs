@@ -33,6 +33,8 @@ namespace UnityEngine
 
 	public abstract class Collider2D : Behaviour
 	{
+		public bool isTrigger;
+
 		public abstract bool OverlapPoint(Vector2 point);
 	}
 
