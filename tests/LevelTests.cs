@@ -46,7 +46,8 @@ public class timerTests : GameTest
 	[Fact]
 	public void CountsFiftySecondsDownRedUnderFifteenThenFails()
 	{
-		Canvas cv = Make<Canvas>("cv");
+		usepowerscript buttons = usepowerscriptTests.Buttons();
+		Canvas cv = buttons.cv;
 		cv.enabled = false;
 		Text text = Timer(cv);
 		Engine.Step(0.02f);
@@ -58,8 +59,6 @@ public class timerTests : GameTest
 		Assert.Equal(Color.red, text.color);
 		Assert.True(cv.enabled);
 		Assert.Equal(2, Regex.Matches(log, "tick").Count);
-		usepowerscript buttons = cv.gameObject.AddComponent<usepowerscript>();
-		buttons.cv = cv;
 		buttons.dontusepower();
 		Engine.Step(0.02f);
 		Assert.False(cv.enabled);
@@ -71,7 +70,8 @@ public class timerTests : GameTest
 
 public class usepowerscriptTests : GameTest
 {
-	static usepowerscript Buttons()
+	// The cv canvas with its buttons, as the level holds it.
+	internal static usepowerscript Buttons()
 	{
 		Canvas cv = Make<Canvas>("cv");
 		usepowerscript buttons = cv.gameObject.AddComponent<usepowerscript>();
