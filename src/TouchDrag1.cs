@@ -16,7 +16,7 @@ public class TouchDrag1 : touchsprite
 	private float timeLeft=30f;
 	private float tleft=2;
 	private RaycastHit2D rayhitinfo = new RaycastHit2D();
-	private bool flag1 = false;
+	private bool dragging = false;
 	public ParticleSystem psg;
 	public ParticleSystem psb;
 	public ParticleSystem psr;
@@ -265,7 +265,7 @@ public class TouchDrag1 : touchsprite
 	
 	void OnCollisionEnter2D(Collision2D col)
 	{
-		flag1=false;
+		dragging=false;
 
 	}
 	
@@ -274,7 +274,7 @@ public class TouchDrag1 : touchsprite
 	
 	
 	/// <summary>
-	/// Uses the first touch only. flag1 stays true from touch start until the finger lifts, the
+	/// Uses the first touch only. dragging stays true from touch start until the finger lifts, the
 	/// touch starts on a wall or the piece collides.
 	/// </summary>
 	void Update () {
@@ -283,11 +283,11 @@ public class TouchDrag1 : touchsprite
 		{ 
 			if(t.phase == TouchPhase.Ended)
 			{
-				flag1=false;
+				dragging=false;
 			}
 			if(t.phase == TouchPhase.Canceled)
 			{
-				flag1=false;
+				dragging=false;
 			}
 			if (t.phase == TouchPhase.Began) 
 			{   
@@ -295,18 +295,18 @@ public class TouchDrag1 : touchsprite
 				// A zero-length cast at the world point picks whatever collider sits under the
 				// finger.
 				hitinfo = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position), Vector2.zero);
-				flag1=true;
+				dragging=true;
 			}
 			//any touch here
 			if(hitinfo)
 			{
-				if (Input.GetTouch(0).phase == TouchPhase.Moved && flag1==true) 
+				if (Input.GetTouch(0).phase == TouchPhase.Moved && dragging==true) 
 				{
 					//force
 					
 					if(hitinfo.transform.gameObject.tag =="wall")
 					{
-						flag1 = false;
+						dragging = false;
 					}
 					
 					// Force is applied only when the touch began on this piece's own tag.

@@ -1,8 +1,8 @@
 /*
  * Drags gm to follow the first touch in world space. A touch that begins records the 2D collider
- * under the finger and sets flag1. While touch 0 moves, the object is repositioned only if that
+ * under the finger and sets dragging. While touch 0 moves, the object is repositioned only if that
  * hit carries gm's tag. Ending or cancelling a touch, or starting on a wall-tagged hit, clears
- * flag1 and stops the drag.
+ * dragging and stops the drag.
  */
 using UnityEngine;
 
@@ -12,7 +12,7 @@ public class swipe2d : MonoBehaviour {
 	public GameObject gm;
 	Rigidbody2D rb;
 	RaycastHit2D hitinfo;
-	bool flag1 = false;
+	bool dragging = false;
 	// Use this for initialization
 	void Start () {
 		rb = GetComponent<Rigidbody2D> ();
@@ -22,7 +22,7 @@ public class swipe2d : MonoBehaviour {
 	void  OnCollisionEnter2D(Collision2D col){
 		
 		Debug.Log ("wooooowooooooooooooooooooooooooooowooooooooooooooooooooooooooooooow");
-		flag1 = false;
+		dragging = false;
 		Destroy (col.gameObject);
 	}
 
@@ -30,10 +30,10 @@ public class swipe2d : MonoBehaviour {
 	void Update () {
 		foreach (Touch touch in Input.touches) {
 			if (touch.phase == TouchPhase.Ended) {
-				flag1 = false;
+				dragging = false;
 			}
 			if (touch.phase == TouchPhase.Canceled) {
-				flag1 = false;
+				dragging = false;
 
 			}
 			if (touch.phase == TouchPhase.Began) {
@@ -42,7 +42,7 @@ public class swipe2d : MonoBehaviour {
 				// whatever collider lies under the finger.
 				hitinfo = Physics2D.Raycast (Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position),
 					Vector2.zero);
-				flag1 = true;
+				dragging = true;
 			}
 
 
@@ -50,13 +50,13 @@ public class swipe2d : MonoBehaviour {
 			if (hitinfo) {
 				if (Input.GetTouch (0).phase == TouchPhase.Moved) {
 					if (hitinfo.transform.gameObject.tag == "wall") {
-						flag1 = false;
+						dragging = false;
 					}
 					if (hitinfo.transform.gameObject.tag == gm.gameObject.tag) {
 
 
 
-						if (flag1) {
+						if (dragging) {
 							gm.transform.position = new Vector2 (Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position).x,
 							                                     Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position).y);
 						}

@@ -1,7 +1,7 @@
 /*
  * Lets the finger drag gm across the 2D scene. When a touch starts, a zero-length Physics2D
- * raycast at the touch's world point stores the collider under it and sets flag1. On later moves
- * of touch 0, gm jumps to the finger's world x and y while the stored hit has gm's tag and flag1
+ * raycast at the touch's world point stores the collider under it and sets dragging. On later moves
+ * of touch 0, gm jumps to the finger's world x and y while the stored hit has gm's tag and dragging
  * still holds.
  */
 using UnityEngine;
@@ -12,7 +12,7 @@ public class swipe2d1 : MonoBehaviour {
 	public GameObject gm;
 	Rigidbody2D rb;
 	RaycastHit2D hitinfo;
-	bool flag1 = false;
+	bool dragging = false;
 	// Use this for initialization
 	void Start () {
 		rb = GetComponent<Rigidbody2D> ();
@@ -22,7 +22,7 @@ public class swipe2d1 : MonoBehaviour {
 	void  OnCollisionEnter2D(Collision2D col){
 		
 		Debug.Log ("wooooowooooooooooooooooooooooooooowooooooooooooooooooooooooooooooow");
-		flag1 = false;
+		dragging = false;
 		Destroy (col.gameObject);
 	}
 
@@ -30,33 +30,33 @@ public class swipe2d1 : MonoBehaviour {
 	void Update () {
 		foreach (Touch touch in Input.touches) {
 			if (touch.phase == TouchPhase.Ended) {
-				flag1 = false;
+				dragging = false;
 			}
 			if (touch.phase == TouchPhase.Canceled) {
-				flag1 = false;
+				dragging = false;
 
 			}
 			if (touch.phase == TouchPhase.Began) {
 				ray = Camera.main.ScreenPointToRay (Input.GetTouch (0).position);
 				hitinfo = Physics2D.Raycast (Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position),
 					Vector2.zero);
-				flag1 = true;
+				dragging = true;
 			}
 
 
 
 			// hitinfo persists between frames, so the drag keeps using the hit from the last Began
-			// touch, and a wall hit clears flag1 and stops the drag.
+			// touch, and a wall hit clears dragging and stops the drag.
 			if (hitinfo) {
 				if (Input.GetTouch (0).phase == TouchPhase.Moved) {
 					if (hitinfo.transform.gameObject.tag == "wall") {
-						flag1 = false;
+						dragging = false;
 					}
 					if (hitinfo.transform.gameObject.tag == gm.gameObject.tag) {
 
 
 
-						if (flag1) {
+						if (dragging) {
 							gm.transform.position = new Vector2 (Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position).x,
 							                                     Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position).y);
 						}
