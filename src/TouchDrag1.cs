@@ -48,7 +48,7 @@ public class TouchDrag1 : touchsprite
 	/// Removes the enemy whose number equals the pairs matched so far, so each match removes the
 	/// next enemy in order. GameObject.Find returns null if that enemy is already gone.
 	/// </summary>
-	void destroyrakshak()
+	void destroyrakshas()
 	{
 		switch (timer.passnumber) {
 		case 1:
@@ -140,10 +140,10 @@ public class TouchDrag1 : touchsprite
 				case "foxm":
 					Instantiate(psr, transform.position, transform.rotation);
 					Destroy(gm.gameObject);
-					// Incremented before destroyrakshak because that method uses the new count to
+					// Incremented before destroyrakshas because that method uses the new count to
 					// choose the enemy.
 					timer.passnumber++;
-					destroyrakshak();
+					destroyrakshas();
 					AudioSource.PlayClipAtPoint(metparentsound,transform.position);
 					break;
 				case "tigerm":
@@ -171,7 +171,7 @@ public class TouchDrag1 : touchsprite
 					Destroy(gm.gameObject);
 					timer.passnumber++;
 					AudioSource.PlayClipAtPoint(metparentsound,transform.position);
-					destroyrakshak();
+					destroyrakshas();
 					break;
 				case "foxm":
 					Instantiate(ps,transform.position,transform.rotation);
@@ -198,7 +198,7 @@ public class TouchDrag1 : touchsprite
 					Destroy(gm.gameObject);
 					timer.passnumber++;
 					AudioSource.PlayClipAtPoint(metparentsound,transform.position);
-					destroyrakshak();
+					destroyrakshas();
 					break;
 				case "bearm":
 					Instantiate(ps,transform.position,transform.rotation);
@@ -249,7 +249,7 @@ public class TouchDrag1 : touchsprite
 					Destroy(gm.gameObject);
 					timer.passnumber++;
 					AudioSource.PlayClipAtPoint(metparentsound,transform.position);
-					destroyrakshak();
+					destroyrakshas();
 					break;											
 				}
 			}	
