@@ -36,20 +36,20 @@ public class Datemaster : MonoBehaviour {
 		// Seconds left until the next refill. For example, 25 s elapsed gives 60 - 25 = 35, shown
 		// as "in 00:35". Days are ignored, so the day check below covers longer gaps.
 		float sec = (1*60) - (diff.Hours*60*60 + diff.Minutes*60 + diff.Seconds);
-		bool neweddate=false;
+		bool newdate=false;
 		
 		// A field-by-field comparison, so a later day or month or year counts as a new date.
 		if(currentDate.Day > oldDate.Day || currentDate.Month >oldDate.Month || currentDate.Year > oldDate.Year)
 		{
-			neweddate=true;
+			newdate=true;
 		}
 		
-		if (sec < 0 || neweddate) {
+		if (sec < 0 || newdate) {
 			// Resetting the stamp to now starts the next minute, so power goes up only once per
 			// elapsed minute, however long the app was closed.
 			PlayerPrefs.SetString ("sysString", DateTime.Now.ToBinary().ToString());
 			PlayerPrefs.SetInt("power",PlayerPrefs.GetInt("power")+1);
-			neweddate=false;
+			newdate=false;
 		}
 		else
 		{

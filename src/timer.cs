@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.UI;
 public class timer : MonoBehaviour {
 
-	Text timr;
+	Text timertext;
 	float tleft =50f;
 	float aleft = 1.5f;
 	bool cvshown;
@@ -20,7 +20,7 @@ public class timer : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		timr = gameObject.GetComponent<Text> ();
+		timertext = gameObject.GetComponent<Text> ();
 		passnumber = 0;
 	} //start
 	
@@ -34,11 +34,11 @@ public class timer : MonoBehaviour {
 			addtime = 0f;
 		}
 		PlayerPrefs.SetFloat ("timeleft", tleft);
-		timr.text = "00:" + tleft.ToString ("0");
+		timertext.text = "00:" + tleft.ToString ("0");
 		// Under 15 seconds the label turns red, a clip plays every 1.5 seconds and cv is shown once,
 		// so a player who hides it is not shown it again until the timer has been back above 15.
 		if (tleft < 15f) {
-			timr.color = Color.red;
+			timertext.color = Color.red;
 			aleft = aleft - Time.deltaTime;
 
 			if (aleft < 0f) {
@@ -54,7 +54,7 @@ public class timer : MonoBehaviour {
 		} // if
 
 		if (tleft > 15f) {
-			timr.color = Color.black;
+			timertext.color = Color.black;
 			cvshown = false;
 		} // if
 
