@@ -13,7 +13,7 @@ public class camerascript : MonoBehaviour {
 		
 		float screenRatio = (float) 640 / 1024;
 		
-		float windowaspect = (float)Screen.width / (float)Screen.height;
+		float windowaspect = (float)Screen.width / Screen.height;
 		
 		// Below 1 means the screen is wider than the target, scaled by width. For example, a
 		// 768x1024 screen gives 0.75 / 0.625 = 1.2, so the width is scaled to about 0.833 and

@@ -21,13 +21,13 @@ public class levelscript : MonoBehaviour {
 	void Update () {
 		// Runs once on the first Update, with maxlevel defaulting to 1 so level 1 is always open.
 		if (!fdone) {
-						myBtn.GetComponent<Button> ().interactable = true;
+						myBtn.interactable = true;
 						maxlevel = PlayerPrefs.GetInt ("maxlevel", 1);
 						fdone = true;
 
 						if (setlvl > maxlevel) {
 								myBtn.image.sprite = myImage;
-								myBtn.GetComponent<Button> ().interactable = false;
+								myBtn.interactable = false;
 						}
 				}
 	}

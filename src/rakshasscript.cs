@@ -50,7 +50,7 @@ public class rakshasscript : MonoBehaviour {
 	void Start () {
 		rb = GetComponent<Rigidbody2D> ();
 		// Replaces the Inspector effect with the scene object named "ps".
-		ps =GameObject.Find("ps")as GameObject;	
+		ps =GameObject.Find("ps");	
 	}
 	
 	void Update () {
