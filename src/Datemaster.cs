@@ -16,12 +16,6 @@ public class Datemaster : MonoBehaviour {
 	void Start () {
 		txt = gameObject.GetComponent<Text>();	
 		currentDate = System.DateTime.Now;
-
-		// If "sysString" is unset, the default is now, so the difference is zero and the countdown
-		// starts from a full minute.
-		long temp = Convert.ToInt64 (PlayerPrefs.GetString ("sysString",DateTime.Now.ToBinary().ToString()));
-		DateTime oldDate = DateTime.FromBinary(temp);
-		TimeSpan diff = currentDate.Subtract (oldDate);
 	}
 
 	
@@ -29,6 +23,8 @@ public class Datemaster : MonoBehaviour {
 		
 		currentDate = System.DateTime.Now;
 		
+		// If "sysString" is unset, the default is now, so the difference is zero and the countdown
+		// starts from a full minute.
 		long temp = Convert.ToInt64(PlayerPrefs.GetString ("sysString",DateTime.Now.ToBinary().ToString() ));
 		DateTime oldDate = DateTime.FromBinary(temp);
 		TimeSpan diff = currentDate.Subtract (oldDate);

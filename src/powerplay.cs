@@ -22,8 +22,7 @@ public class powerplay : MonoBehaviour {
 						// The flag is cleared before adding, so the bonus is granted only once per
 						// setting.
 						PlayerPrefs.SetInt("addpower",0);
-			           	int pc=PlayerPrefs.GetInt("power")+5;
-			           	PlayerPrefs.SetInt("power",pc);
+			           	PlayerPrefs.SetInt("power",PlayerPrefs.GetInt("power")+5);
 				}
 
 		tpower.text=PlayerPrefs.GetInt("power").ToString("0"); 

@@ -108,9 +108,8 @@ public class rakshasscript : MonoBehaviour {
 			
 		}
 
-		float tempforce = Random.Range (Minforce, Maxforce);
 		// Pushes along the current facing with a random strength, scaled by frame time.
-		rb.AddForce (transform.right * tempforce * Time.deltaTime);
+		rb.AddForce (transform.right * Random.Range (Minforce, Maxforce) * Time.deltaTime);
 	}
 	
 	void Push()

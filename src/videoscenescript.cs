@@ -54,9 +54,7 @@ public class videoscenescript : MonoBehaviour {
 			Debug.Log ("Video completed. User rewarded " + rewardQty + " credits.");
 			/* reward here*/
 
-			int t = PlayerPrefs.GetInt ("power");
-			t = t+rewardQty;
-			PlayerPrefs.SetInt ("power",t);
+			PlayerPrefs.SetInt ("power", PlayerPrefs.GetInt ("power") + rewardQty);
 			Application.LoadLevel ("level");
 
 			break;
