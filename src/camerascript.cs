@@ -15,9 +15,9 @@ public class camerascript : MonoBehaviour {
 		
 		float windowaspect = (float)Screen.width / Screen.height;
 		
-		// Below 1 means the screen is wider than the target, scaled by width. For example, a
-		// 768x1024 screen gives 0.75 / 0.625 = 1.2, so the width is scaled to about 0.833 and
-		// centred.
+		// Below 1 means the screen is narrower than the target, so the height is scaled. Above 1 it
+		// is wider: a 768x1024 screen gives 0.75 / 0.625 = 1.2, so the width is scaled to about
+		// 0.833 and centred.
 		float scaleheight = windowaspect / screenRatio;         
 		
 		Camera camera = GetComponent<Camera>();
